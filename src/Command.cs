@@ -1,0 +1,16 @@
+namespace CommandLineParser
+{
+public enum Command
+{
+ManualLaunch,
+Invalid,
+RunSchedule,
+RunScheduleWithPassword,
+RestoreBackup,
+RunAutomatedTransfer,
+Help,
+List,
+UninstallApplication,
+SetLanguage
+}
+}
