@@ -22,7 +22,7 @@ result.BackupFileName = GetBackupFileName(args);
 }
 if(result.Command == Command.RunAutomatedTransfer)
 {
-result.ProfileName = GetAutomtedTransferProfileName(args);
+result.ProfileName = GetAutomatedTransferProfileName(args);
 }
 if(result.Command == Command.RunScheduleWithPassword)
 {
@@ -70,7 +70,7 @@ if(IsUninstallCommand(arg))
 {
 return Command.UninstallApplication;
 }
-if(IsResotoreBackupCommand(arg))
+if(IsRestoreBackupCommand(arg))
 {
 // "--restore-" may appear anywhere in the argument, and the argument must also end in ".zip" in
 // any case. The whole argument, prefix included, becomes BackupFileName.
@@ -117,7 +117,7 @@ static bool IsUninstallCommand(string arg)
 return arg.ToUpperInvariant() == "UNINSTALL";
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
-static bool IsResotoreBackupCommand(string arg)
+static bool IsRestoreBackupCommand(string arg)
 {
 return arg.Contains("--restore-");
 }
@@ -138,7 +138,7 @@ static string GetBackupFileName(IList<string> args)
 return args[0];
 }
 [MethodImpl(MethodImplOptions.NoInlining)]
-static string GetAutomtedTransferProfileName(IList<string> args)
+static string GetAutomatedTransferProfileName(IList<string> args)
 {
 return args[0];
 }
